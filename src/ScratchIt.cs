@@ -299,7 +299,7 @@ public class ScratchIt : MonoBehaviour {
 		Vector2 pixelPos = position - new UnityEngine.Vector2( brushSize/2 , brushSize/2 );
 		Vector2 backward = new Vector2 (pixelPos.x + brushSize - tex.width,pixelPos.y + brushSize - tex.height);
 		pixelPos = new Vector2 (Mathf.Clamp (pixelPos.x, 0, pixelPos.x),Mathf.Clamp (pixelPos.y, 0, pixelPos.y));		
-		Vector2 pixelSize = new Vector2 (Mathf.Clamp (brushSize,0,brushSize-backward.x+1),Mathf.Clamp (brushSize,0,brushSize-backward.y+1));
+		Vector2 pixelSize = new Vector2 (Mathf.Clamp (brushSize,0,brushSize-backward.x),Mathf.Clamp (brushSize,0,brushSize-backward.y));
 		if (pixelPos.x <= 0) {
 			pixelSize.x = position.x + brushSize/2;		
 		}
