@@ -43,6 +43,9 @@ public static class Program
 
     static void Scene(string name, Action build) => SceneManager.buildList.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build));
 
+    /// <summary>A message or event from outside the scripts, delivered in the next frame after Start, as NGUI's camera and EasyTouch do.</summary>
+    static Action input;
+
     /// <summary>Runs one command; an input command runs one frame after it.</summary>
     public static void Command(string line)
     {
@@ -100,7 +103,9 @@ public static class Program
             case "gesture":
                 GameObject picked = a.Length > 2 ? Find(a[2]) : null;
                 if (a.Length > 2 && picked == null) return false;
-                return EasyTouch.Raise("On_" + a[1], new Gesture { position = Input.mousePosition, pickObject = picked }) || Say("no gesture " + a[1]);
+                if (typeof(EasyTouch).GetEvent("On_" + a[1]) == null) return Say("no gesture " + a[1]);
+                input = () => EasyTouch.Raise("On_" + a[1], new Gesture { position = Input.mousePosition, pickObject = picked });
+                return true;
             case "send":
                 return Send(a);
             case "hit":
@@ -112,7 +117,7 @@ public static class Program
                     relativeVelocity = new Vector3(0, 0, float.Parse(a[3])),
                     contacts = new[] { new ContactPoint { point = other.transform.position } }
                 };
-                PlayerLoop.Send(target, "OnCollisionEnter", collision);
+                input = () => PlayerLoop.Send(target, "OnCollisionEnter", collision);
                 return true;
             case "gui":
                 GUI.Reset();
@@ -156,7 +161,12 @@ public static class Program
 
     static void Frames(int count)
     {
-        for (int i = 0; i < count && !PlayerLoop.quit; i++) PlayerLoop.Frame();
+        for (int i = 0; i < count && !PlayerLoop.quit; i++)
+        {
+            Action now = input;
+            input = null;
+            PlayerLoop.Frame(now);
+        }
     }
 
     static GameObject Find(string name)
@@ -173,9 +183,12 @@ public static class Program
         if (g == null) return false;
         object arg = null;
         if (a.Length > 3) arg = bool.TryParse(a[3], out bool b) ? b : int.TryParse(a[3], out int i) ? i : float.TryParse(a[3], out float f) ? f : a[3];
-        var results = PlayerLoop.Send(g, a[2], arg);
-        if (results.Count == 0) return Say("no method " + a[2] + " on " + a[1]);
-        foreach (object r in results.Where(r => r != null)) Console.WriteLine(r);
+        input = () =>
+        {
+            var results = PlayerLoop.Send(g, a[2], arg);
+            if (results.Count == 0) Console.WriteLine("no method " + a[2] + " on " + a[1]);
+            foreach (object r in results.Where(r => r != null)) Console.WriteLine(r);
+        };
         return true;
     }
 

@@ -149,7 +149,7 @@ public class EggTests
         Assert.Equal(Game.Any("GiftSpot").transform.position, toy.transform.position);
         Assert.Same(Game.Any("SurpriseEgg").transform, toy.transform.parent);
         Assert.Null(GameObject.Find("Confetti(Clone)"));
-        string later = Game.More("wait 2.5");
+        string later = Game.More("wait 2.6");
         Assert.Matches("flash (Surprise!|A new toy!)", later);
         Assert.NotNull(GameObject.Find("Confetti(Clone)"));
         Assert.Null(GameObject.Find("EggBottom"));
@@ -174,7 +174,7 @@ public class EggTests
         var toy = Object.FindObjectOfType<Items>();
         Assert.Equal(1, PlayerPrefs.GetInt("ItemCollected-" + toy.ItemID, 0));
         Assert.False(toy.isTouchEnable);
-        string output = Game.More("wait 1.8");
+        string output = Game.More("wait 1.9");
         string name = Regex.Escape(toy.name);
         Assert.Matches("sound " + name + " (Hello|Giggle)" + toy.ItemID + "\nsound " + name + " DanceTune" + toy.ItemID, output);
         Assert.False(Progress.Tutorial4.activeSelf);

@@ -13,12 +13,10 @@ public class EasyTouch
 
     public static event Action<Gesture> On_Swipe, On_SimpleTap, On_TouchDown, On_DragStart, On_DragEnd, On_PinchIn, On_PinchOut, On_LongTap;
 
-    /// <summary>Raises the event of that name to each handler; false when there is no such event.</summary>
-    internal static bool Raise(string eventName, Gesture gesture)
+    /// <summary>Raises the event of that name to each handler.</summary>
+    internal static void Raise(string eventName, Gesture gesture)
     {
-        FieldInfo field = typeof(EasyTouch).GetField(eventName, BindingFlags.Static | BindingFlags.NonPublic);
-        if (field == null) return false;
-        var handlers = (Action<Gesture>)field.GetValue(null);
+        var handlers = (Action<Gesture>)typeof(EasyTouch).GetField(eventName, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         foreach (Action<Gesture> handler in handlers?.GetInvocationList() ?? new Delegate[0])
         {
             try
@@ -30,7 +28,6 @@ public class EasyTouch
                 PlayerLoop.Error(handler.Target as UnityEngine.Object, e);
             }
         }
-        return true;
     }
 }
 
