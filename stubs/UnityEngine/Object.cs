@@ -66,7 +66,6 @@ namespace UnityEngine
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) => gameObject.GetComponentsInChildren<T>(includeInactive);
 
-        public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
     }
 
     public class Behaviour : Component
@@ -143,7 +142,7 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component => (T)PlayerLoop.AddComponent(this, typeof(T));
 
-        public void SendMessage(string methodName, object value = null) => PlayerLoop.Send(this, methodName, value);
+        public void SendMessage(string methodName, object value) => PlayerLoop.Send(this, methodName, value);
 
         public static GameObject Find(string name) => PlayerLoop.objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
     }
