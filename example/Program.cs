@@ -2,6 +2,7 @@
 // runs frames and turns typed commands, one a line on standard input, into a player's input.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -41,7 +42,7 @@ public static class Program
         PlayerLoop.Frame();
     }
 
-    static void Scene(string name, Action build) => SceneManager.buildList.Add(new System.Collections.Generic.KeyValuePair<string, Action>(name, build));
+    static void Scene(string name, Action build) => SceneManager.buildList.Add(new KeyValuePair<string, Action>(name, build));
 
     /// <summary>A message or event from outside the scripts, delivered in the next frame after Start, as NGUI's camera and EasyTouch do.</summary>
     static Action input;
@@ -79,13 +80,15 @@ public static class Program
                 Input.held = a[0] == "down";
                 return true;
             case "drag":
-                Input.mousePosition = new Vector3(float.Parse(a[1]), float.Parse(a[2]), 0);
+                var from = new Vector3(float.Parse(a[1]), float.Parse(a[2]), 0);
+                var to = new Vector3(float.Parse(a[3]), float.Parse(a[4]), 0);
+                int n = int.Parse(a[5]);
+                Input.mousePosition = from;
                 Input.held = true;
                 Frames(1);
-                int n = int.Parse(a[5]);
                 for (int i = 1; i <= n; i++)
                 {
-                    Input.mousePosition = Vector3.Lerp(new Vector3(float.Parse(a[1]), float.Parse(a[2]), 0), new Vector3(float.Parse(a[3]), float.Parse(a[4]), 0), (float)i / n);
+                    Input.mousePosition = Vector3.Lerp(from, to, (float)i / n);
                     Frames(1);
                 }
                 Input.held = false;
