@@ -57,9 +57,7 @@ public class Items : MonoBehaviour
         {
             GetComponentInChildren<Animator>().enabled = false;
         }
-        // This checks the Animation on this object but disables the child one; if only a child has
-        // an Animation it stays running.
-        if (GetComponent<Animation>())
+        if (GetComponentInChildren<Animation>())
         {
             GetComponentInChildren<Animation>().enabled = false;
         }
@@ -107,7 +105,7 @@ public class Items : MonoBehaviour
         {
             GetComponentInChildren<Animator>().enabled = true;
         }
-        if (GetComponent<Animation>())
+        if (GetComponentInChildren<Animation>())
         {
             GetComponentInChildren<Animation>().enabled = true;
         }
@@ -169,10 +167,12 @@ public class Items : MonoBehaviour
                     {
                         GetComponentInChildren<Animator>().enabled = false;
                     }
-                    if (GetComponent<Animation>())
+                    if (GetComponentInChildren<Animation>())
                     {
                         GetComponentInChildren<Animation>().enabled = false;
                     }
+                    // Touch goes off for the flight, so a second swipe cannot throw it again.
+                    isTouchEnable = false;
                     StartCoroutine(ThrowObject());
 
                 }

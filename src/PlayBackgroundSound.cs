@@ -24,6 +24,8 @@ public class PlayBackgroundSound : MonoBehaviour {
         {
             if (Instance != this)
             {
+                // Start runs once an object, so the kept instance's runs again here.
+                Instance.Start();
                 Destroy(this.gameObject);
             }
             else

@@ -10,7 +10,7 @@ public class ShakEgg : MonoBehaviour
 	public float power = 100.0f;
 	public float shakeDetectionThreshold = 2f;
 
-	private float accelerometerUpdateInterval;
+	private float accelerometerUpdateInterval = 1.0f / 60.0f;
 	private Vector3 acceleration;
 	private Vector3 deltaAcceleration;
 	private float lowPassFilterFactor;
@@ -52,12 +52,12 @@ public class ShakEgg : MonoBehaviour
 		if(SuppriceEgg.Instance && SuppriceEgg.Instance.isFinishAnimation)
 			return;
 
-		if (!(nextPush <= Time.time))
-			return;
-
 		acceleration = Input.acceleration;
 		lowPassValue = Vector3.Lerp(lowPassValue, acceleration, lowPassFilterFactor);
 		deltaAcceleration = acceleration - lowPassValue;
+
+		if (!(nextPush <= Time.time))
+			return;
 
 		// A shake is a reading that strays from the smoothed value by at least the threshold.
 		if (deltaAcceleration.sqrMagnitude >= shakeDetectionThreshold)

@@ -91,7 +91,9 @@ public class EggTests
         Game.More("tilt 0 0 -3", "frames 30");
         Assert.Equal(-300, body.velocity.z);
         Game.More("wait 1");
-        Assert.Equal(-600, body.velocity.z);
+        Assert.Equal(-300, body.velocity.z);
+        Game.More("tilt 0 0 2", "frames 1");
+        Assert.Equal(-100, body.velocity.z);
         Game.Any("Egg").transform.position = new Vector3(5, 5, 5);
         Game.More("send StopShake OnClick");
         Assert.True(body.isKinematic && Game.Any("Shake").activeSelf && !Game.Any("StopShake").activeSelf);
