@@ -22,8 +22,7 @@ public class SliceInTheMiddle : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		// -1 is SleepTimeout.NeverSleep, keeping the screen awake.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	// Update is called once per frame
