@@ -102,11 +102,11 @@ private void CreateHouseAdBanner()
 		// myProportion is the smaller screen-to-texture ratio, with texture sides swapped in
 		// landscape. E.g. portrait 1080x1920 with a 320x50 texture: 1920/50 = 38.4, 1080/320 =
 		// 3.375, so 3.375.
-		float calcHeight = (float)Screen.height / (float)houseAdBanner.height;
-		float calcWidth = (float)Screen.width / (float)houseAdBanner.width;
+		float calcHeight = (float)Screen.height / houseAdBanner.height;
+		float calcWidth = (float)Screen.width / houseAdBanner.width;
 		if (Screen.height < Screen.width) {
-						calcHeight = (float)Screen.height / (float)houseAdBanner.width;
-						calcWidth = (float)Screen.width / (float)houseAdBanner.height;
+						calcHeight = (float)Screen.height / houseAdBanner.width;
+						calcWidth = (float)Screen.width / houseAdBanner.height;
 				}
 		if (calcHeight < calcWidth) {
 						myProportion = calcHeight;	 

@@ -183,7 +183,6 @@ public class ScretchProgress : MonoBehaviour
 
         // ----------Shake Egg
         bool b = egg.GetComponent<ShakEgg>().isShake;
-        Vector3 P = egg.GetComponent<ShakEgg>().defaultPosition;
         Destroy(egg.GetComponent<ShakEgg>());
         SuppriceEgg.SetActive(true);
         SuppriceEgg.GetComponent<ShakEgg>().isShake = b;

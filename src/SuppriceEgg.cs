@@ -59,8 +59,7 @@ public class SuppriceEgg : MonoBehaviour
 		// The gift comes from the skin matching the saved SkinIndex, default 0; the int
 		// Random.Range excludes Count, so any gift index can be drawn.
 		int currentSkinID = PlayerPrefs.GetInt("SkinIndex", 0);
-		clsEggSkins targetSkin = null;
-		targetSkin = LoadSurpriseEgg.Instance.Skins.Find((clsEggSkins m) => m.eggID == currentSkinID);
+		clsEggSkins targetSkin = LoadSurpriseEgg.Instance.Skins.Find(m => m.eggID == currentSkinID);
 		Gift = (GameObject)Instantiate(targetSkin.Giftes[Random.Range(0, targetSkin.Giftes.Count)]);
 		Gift.transform.position = SP.transform.position;
 		Gift.transform.parent = transform;
@@ -86,8 +85,7 @@ public class SuppriceEgg : MonoBehaviour
 			isFinishAnimation = true;
 
 			int currentSkinID = PlayerPrefs.GetInt("SkinIndex", 0);
-			clsEggSkins targetSkin = null;
-			targetSkin = LoadSurpriseEgg.Instance.Skins.Find((clsEggSkins m) => m.eggID == currentSkinID);
+			clsEggSkins targetSkin = LoadSurpriseEgg.Instance.Skins.Find(m => m.eggID == currentSkinID);
 			Gift = (GameObject)Instantiate(targetSkin.Giftes[Random.Range(0, targetSkin.Giftes.Count)]);
 			Gift.transform.position = SP.transform.position;
 			Gift.transform.parent = transform;
