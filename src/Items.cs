@@ -278,10 +278,10 @@ public class Items : MonoBehaviour
     {
         yield return new WaitForSeconds(3f);
         
-        // b4 is static, so this tutorial shows once per app run, not once per install.
-        if (!ScretchProgress.b4)
+        // isTutorial4Shown is static, so this tutorial shows once per app run, not once per install.
+        if (!ScretchProgress.isTutorial4Shown)
         {
-            ScretchProgress.b4 = true; 
+            ScretchProgress.isTutorial4Shown = true; 
             ScretchProgress.Instance.Tutorial4.SetActive(true);
         }
     }

@@ -69,9 +69,9 @@ public class LoadCircle : MonoBehaviour {
     IEnumerator CheckAllCollected()
     {
         yield return new WaitForSeconds(1);
-        // If no AllCollected exists in the scene, CALl is null and the next call throws.
-        AllCollected CALl = FindObjectOfType(typeof(AllCollected)) as AllCollected;
-        CALl.CheckAllComplete();
+        // If no AllCollected exists in the scene, allCollected is null and the next call throws.
+        AllCollected allCollected = FindObjectOfType(typeof(AllCollected)) as AllCollected;
+        allCollected.CheckAllComplete();
     
     }
     

@@ -31,10 +31,10 @@ public class ScretchProgress : MonoBehaviour
     /// <summary>
     /// Static, so each tutorial shows once per app run across scene reloads.
     /// </summary>
-    public static bool b1;
-    public static bool b2;
-    public static bool b3;
-    public static bool b4;
+    public static bool isTutorial1Shown;
+    public static bool isTutorial2Shown;
+    public static bool isTutorial3Shown;
+    public static bool isTutorial4Shown;
     // -------------- Tutorials -------------- 
     public List<string> Stage1 = new List<string>();
     public List<string> Stage2 = new List<string>();
@@ -61,21 +61,21 @@ public class ScretchProgress : MonoBehaviour
     public ShakeButton SB;
     void OnEnable()
     {
-        EasyTouch.On_DragStart += HandleOn_DragStartart;
-        EasyTouch.On_DragEnd += HandleOn_DragEndEnd;
-        if (!b1)
+        EasyTouch.On_DragStart += HandleOn_DragStart;
+        EasyTouch.On_DragEnd += HandleOn_DragEnd;
+        if (!isTutorial1Shown)
         {
             Tutorial1.SetActive(true);
-            b1 = true;
+            isTutorial1Shown = true;
         }
     }
     void OnDisable()
     {
-        EasyTouch.On_DragStart -= HandleOn_DragStartart;
-        EasyTouch.On_DragEnd -= HandleOn_DragEndEnd;
+        EasyTouch.On_DragStart -= HandleOn_DragStart;
+        EasyTouch.On_DragEnd -= HandleOn_DragEnd;
     }
     Vector3 touchPoint;
-    void HandleOn_DragEndEnd(Gesture gesture)
+    void HandleOn_DragEnd(Gesture gesture)
     {
         // Vertical drag distance in screen pixels since the drag started.
         float Dif = Mathf.Abs(touchPoint.y - gesture.position.y);
@@ -86,7 +86,7 @@ public class ScretchProgress : MonoBehaviour
     }
 
 
-    void HandleOn_DragStartart(Gesture gesture)
+    void HandleOn_DragStart(Gesture gesture)
     {
         print("Drag Started");
         touchPoint = gesture.position;
@@ -133,10 +133,10 @@ public class ScretchProgress : MonoBehaviour
             SphereCollider Sc = egg.AddComponent<SphereCollider>(); // add the sphare colllider 
             Sc.radius = 17.58f;
             
-            if(!b2)
+            if(!isTutorial2Shown)
             {
                 Tutorial2.SetActive(true);
-                b2 = true;
+                isTutorial2Shown = true;
             }
             if (ParticalWhentheChoclate)
             {
@@ -182,13 +182,13 @@ public class ScretchProgress : MonoBehaviour
         egg.GetComponent<Collider>().enabled = false;
 
         // ----------Shake Egg
-        bool b = egg.GetComponent<ShakEgg>().isShake;
+        bool isShake = egg.GetComponent<ShakEgg>().isShake;
         Destroy(egg.GetComponent<ShakEgg>());
         SuppriceEgg.SetActive(true);
-        SuppriceEgg.GetComponent<ShakEgg>().isShake = b;
+        SuppriceEgg.GetComponent<ShakEgg>().isShake = isShake;
         SuppriceEgg.GetComponent<ShakEgg>().defaultPosition = Vector3.zero;
         // Physics only runs on the new egg if the old one was shaking.
-        if (b)
+        if (isShake)
         {
             SuppriceEgg.GetComponent<Rigidbody>().isKinematic = false;
         
@@ -215,10 +215,10 @@ public class ScretchProgress : MonoBehaviour
     IEnumerator StatDealyToturial()
     {
         yield return new WaitForSeconds(0.9f);
-        if (!b3)
+        if (!isTutorial3Shown)
         {
             Tutorial3.SetActive(true);
-            b3 = true;
+            isTutorial3Shown = true;
         }
         ScoreFlash.Instance.PushLocal(Stage2[Random.Range(0, Stage2.Count)]);
     }
@@ -232,15 +232,15 @@ public class ScretchProgress : MonoBehaviour
         ScoreFlash.Instance.PushLocal(Stage3[Random.Range(0, Stage3.Count)]);
         yield return new WaitForSeconds(0);
         float Len = MainCamera.fieldOfView;
-        bool b = false;
-        while(!b)
+        bool isZoomed = false;
+        while(!isZoomed)
         {
             // Lerping toward one below the target lets Len actually reach CameraZoomValue and end
             // the loop; lerping to the target itself would only approach it.
             Len = Mathf.Lerp(Len, CameraZoomValue - 1, Time.deltaTime * smoothness);
             if (Len <= CameraZoomValue)
             {
-                b = true;
+                isZoomed = true;
             }
             MainCamera.fieldOfView = Len; 
             yield return new WaitForSeconds(Time.deltaTime);
@@ -263,10 +263,10 @@ public class ScretchProgress : MonoBehaviour
         SphereCollider Sc = egg.AddComponent<SphereCollider>();
         Sc.radius = 17.58f;
 
-        if (!b2)
+        if (!isTutorial2Shown)
         {
             Tutorial2.SetActive(true);
-            b2 = true;
+            isTutorial2Shown = true;
         }
         if (ParticalWhentheChoclate)
         {

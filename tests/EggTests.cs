@@ -67,7 +67,7 @@ public class EggTests
         Assert.True(Game.Any("ChocolateSparkles").activeSelf);
         Assert.Equal(17.58f, Get<SphereCollider>("Egg").radius);
         Assert.Null(Get<BoxCollider>("Egg"));
-        Assert.True(ScretchProgress.b2);
+        Assert.True(ScretchProgress.isTutorial2Shown);
         Assert.Equal(1, Get<UIProgressBar>("Progress").value);
     }
 

@@ -22,7 +22,7 @@ static class Game
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         var output = new StringWriter();
         Console.SetOut(output);
-        ScretchProgress.b1 = ScretchProgress.b2 = ScretchProgress.b3 = ScretchProgress.b4 = false;
+        ScretchProgress.isTutorial1Shown = ScretchProgress.isTutorial2Shown = ScretchProgress.isTutorial3Shown = ScretchProgress.isTutorial4Shown = false;
         Program.Start();
         More(commands);
         return output.ToString();
